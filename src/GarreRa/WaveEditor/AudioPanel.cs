@@ -622,8 +622,8 @@ namespace GarreRa.WaveEditor
                     return;
                 // One slice holds 10 ms of 16-bit stereo PCM; chopSize counts frames per slice.
                 // Example: 44.1 kHz stereo gives 176400 bytes per second, so chopSize = 176400 /
-                // 100 = 1764 frames and each read asks for 1764 * 4 = 7056 bytes.
-                uint chopSize = (uint)(lenbyte * 1000UL / lenpcm) / SlicePerSecond;
+                // 100 / 4 = 441 frames and each read asks for 441 * 4 = 1764 bytes.
+                uint chopSize = (uint)(lenbyte * 1000UL / lenpcm) / SlicePerSecond / 4;
                 SliceCount = lenpcm / MS_PER_SLICE;
                 Invoke(new MethodInvoker(showProBVolume));
 
@@ -631,8 +631,7 @@ namespace GarreRa.WaveEditor
                 short min, max;
                 uint loop;
                 #region 分块过程
-                // Two shorts per frame because each frame is a left and a right sample; the scan
-                // below reads only the first half of the buffer.
+                // Two shorts per frame because each frame is a left and a right sample.
                 short[] buffer = new short[chopSize * 2];
                 // Five spare slots cover reads that produce more slices than the millisecond
                 // length predicts.
@@ -650,7 +649,7 @@ namespace GarreRa.WaveEditor
                     // reports a minimum of zero and the trace always touches the centre line.
                     min = (short)0;
                     max = (short)0;
-                    for (loop = 0; loop < lenbyte / 4; loop++)
+                    for (loop = 0; loop < lenbyte / 2; loop++)
                     {
                         if (buffer[loop] > max)
                             max = buffer[loop];
@@ -732,6 +731,7 @@ namespace GarreRa.WaveEditor
             sound.release();
             yVolumeMax = null;
             yVolumeMin = null;
+            waveImage = null;
             currentWaveFile = "";
             secondBar.Value = 0;
         }

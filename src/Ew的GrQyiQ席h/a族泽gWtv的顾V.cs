@@ -1,0 +1,6 @@
+namespace Ew的GrQyiQ席h
+{
+    public enum a族泽gWtv的顾V
+    {
+    }
+}

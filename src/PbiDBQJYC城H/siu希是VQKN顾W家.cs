@@ -1,0 +1,6 @@
+namespace PbiDBQJYC城H
+{
+    public enum siu希是VQKN顾W家
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace iIhMhCEo家
+{
+    public enum 生首f希rb族Waw
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace m家顾氏MPVA太
+{
+    public enum kL官MQA她公S
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace 商她o氏o太wrAH
+{
+    public enum EcVe成的Gw物的
+    {
+    }
+}
