@@ -116,8 +116,8 @@ namespace GarreRa.WaveEditor
             int yOffset = picWave.Height-100;
             int yResolution = yOffset / 2;
             int offset = Convert.ToInt32(secondBar.Value * SlicePerSecond);
-            // The cached bitmap is rebuilt only when the view window, zoom or scale changed. Beat
-            // lines, cursors and labels are drawn fresh every time.
+            // The cached bitmap is rebuilt only when the view window, zoom or scale changed, or
+            // after UnloadWave. Beat lines, cursors and labels are drawn fresh every time.
             if (waveImage == null
                 || waveImageState.SecondOffset != secondOffset
                 || waveImageState.LastSecondMS != lastSecondMS
