@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -94,13 +95,6 @@ namespace GarreRa.WaveEditor.Tests
 
         static bool IsWhite(Bitmap bmp, int x, int y) => bmp.GetPixel(x, y).ToArgb() == Color.White.ToArgb();
 
-        static List<int> Range(int from, int to)
-        {
-            var list = new List<int>();
-            for (int i = from; i < to; i++) list.Add(i);
-            return list;
-        }
-
         uint ChannelPosition()
         {
             var channel = (FMOD.Channel)typeof(AudioPanel).GetField("channel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
@@ -134,9 +128,9 @@ namespace GarreRa.WaveEditor.Tests
                         loud.Add(i);
                     }
                 }
-                Assert.Equal(Range(500, 600), loud);
+                Assert.Equal(Enumerable.Range(500, 100), loud);
             }
-            Assert.Equal(Range(500, 600), LoudColumns(Picture()));
+            Assert.Equal(Enumerable.Range(500, 100), LoudColumns(Picture()));
         }
 
         [Fact]
@@ -159,7 +153,7 @@ namespace GarreRa.WaveEditor.Tests
 
             panel.LoadWave(wave);
 
-            Assert.Equal(Range(200, 250), LoudColumns(Picture()));
+            Assert.Equal(Enumerable.Range(200, 50), LoudColumns(Picture()));
             Assert.Equal(peaks, File.ReadAllBytes(wave + ".peak"));
         }
 
@@ -256,7 +250,7 @@ namespace GarreRa.WaveEditor.Tests
             Picture();
             panel.UnloadWave();
             panel.LoadWave(WriteWave("second.wav", 5000, 1000, 2000, 20000));
-            Assert.Equal(Range(100, 200), LoudColumns(Picture()));
+            Assert.Equal(Enumerable.Range(100, 100), LoudColumns(Picture()));
         }
     }
 }
