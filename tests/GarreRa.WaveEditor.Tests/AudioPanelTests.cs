@@ -131,6 +131,16 @@ namespace GarreRa.WaveEditor.Tests
                 Assert.Equal(Enumerable.Range(500, 100), loud);
             }
             Assert.Equal(Enumerable.Range(500, 100), LoudColumns(Picture()));
+
+            // A peak below the picture's usable height still fills it.
+            panel.LoadWave(WriteWave("quiet.wav", 2000, 500, 1000, 100));
+            Assert.Equal(Enumerable.Range(50, 50), LoudColumns(Picture()));
+
+            // A picture 130 px high leaves no usable height.
+            var picture = Find<PictureBox>("WaveDisplay");
+            form.ClientSize = new Size(1000, form.ClientSize.Height - picture.Height + 130);
+            Assert.Equal(130, picture.Height);
+            Picture();
         }
 
         [Fact]

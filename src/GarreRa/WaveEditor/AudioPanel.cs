@@ -292,14 +292,14 @@ namespace GarreRa.WaveEditor
         {
             // Same formula as trackBarYZoom_ValueChanged and LoadWave; keep all three in step.
             if (yZoom > 0)
-                volumeScale = Convert.ToInt32(maxVolume / (picWave.Height - 130)*2/yZoom);
+                volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
         }
         private void trackBarYZoom_ValueChanged(object sender, EventArgs e)
         {
             // The cube of the value gives a fine curve. Values 5 to 15 map to 0.125 to 3.375, and
             // 10 gives 1.
             yZoom = trackBarYZoom.Value * trackBarYZoom.Value * trackBarYZoom.Value / 1000f;
-            volumeScale = Convert.ToInt32(maxVolume / (picWave.Height - 130) * 2 / yZoom);
+            volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
             lblWaveXYZoom.Text = string.Format("X: {0:0.00}{1}Y: {2:0.00}", xZoom, Environment.NewLine, yZoom);
             picWave.Refresh();
         }
@@ -704,11 +704,10 @@ namespace GarreRa.WaveEditor
                 #endregion
             }
             // Divides peak volume by half the usable height so the largest peak fills the space.
-            // Example: a peak of 32000 with a 257 px picture gives 32000 / 127 = 251 (integer
-            // division), then 251 * 2 / 1 = 502. A picture 130 px high or less divides by zero or
-            // gives a negative scale.
-            volumeScale = Convert.ToInt32(maxVolume /
-                (picWave.Height - 130) * 2 / yZoom);
+            // Example: a peak of 32000 with a 257 px picture gives 32000 * 2 / 127 / 1 = 503.9. A
+            // picture 130 px high or less counts as 1 px of usable height, and a silent file as a
+            // peak of 1.
+            volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
 
             updateSecondBar();
 
