@@ -139,6 +139,7 @@ namespace GarreRa.WaveEditor
                     g.DrawLine(penWhiteGreen, x, yResolution + Convert.ToSingle(yVolumeMax[offset2] / volumeScale), x, yResolution + Convert.ToSingle(yVolumeMin[offset2] / volumeScale));
                 }
                 g.DrawLine(penWhite, 0, yResolution, picWave.Width, yResolution);
+                g.Dispose();
                 e.Graphics.DrawImageUnscaled(bmp, 0, 0);
                 g = e.Graphics;
                 waveImage = bmp;
@@ -169,7 +170,7 @@ namespace GarreRa.WaveEditor
             }
             #endregion
             #region 当前播放时间/指针的绘制
-            if (currentClickPositionMS >= secondOffset || currentClickPositionMS < lastSecondMS)
+            if (currentClickPositionMS >= secondOffset && currentClickPositionMS < lastSecondMS)
             {
                 float x = (currentClickPositionMS - secondOffset) * xZoom * SlicePerSecond / 1000;
                 g.DrawLine(penWhite, x, 0, x, yOffset);
@@ -593,21 +594,27 @@ namespace GarreRa.WaveEditor
                 FileStream fs = new FileStream(currentWaveFile + ".peak",
                     FileMode.Open,FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
-                uint head = br.ReadUInt32();
-                uint version = br.ReadUInt32();
-                SliceCount = br.ReadUInt32();
-                maxVolume = br.ReadInt32();
-                yVolumeMax = new short[SliceCount];
-                yVolumeMin = new short[SliceCount];
-                for (int i = 0; i < SliceCount; i++)
+                try
                 {
-                    yVolumeMax[i] = br.ReadInt16();
-                    yVolumeMin[i] = br.ReadInt16();
+                    uint head = br.ReadUInt32();
+                    uint version = br.ReadUInt32();
+                    SliceCount = br.ReadUInt32();
+                    maxVolume = br.ReadInt32();
+                    yVolumeMax = new short[SliceCount];
+                    yVolumeMin = new short[SliceCount];
+                    for (int i = 0; i < SliceCount; i++)
+                    {
+                        yVolumeMax[i] = br.ReadInt16();
+                        yVolumeMin[i] = br.ReadInt16();
+                    }
                 }
-                br.Close();
-                br = null;
-                fs.Close();
-                fs = null;
+                finally
+                {
+                    br.Close();
+                    br = null;
+                    fs.Close();
+                    fs = null;
+                }
             }
             else
             {
