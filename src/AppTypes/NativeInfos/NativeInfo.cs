@@ -16,7 +16,7 @@ namespace AppTypes.NativeInfos
         public int Count;
         public IntPtr Data;
         public uint Value3;
-        public bb太族o顾o族E.城太z官y的是Po的o生 Kind;
+        public NativeInfoKind Kind;
         public IntPtr Pointer;
     }
 }

@@ -1,0 +1,6 @@
+namespace AppTypes.NativeInfos
+{
+    public enum NativeInfoKind
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppTypes.NativeRecords
+{
+    public enum SecondKind
+    {
+    }
+}

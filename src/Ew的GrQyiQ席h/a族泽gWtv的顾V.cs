@@ -1,6 +1,0 @@
-namespace Ew的GrQyiQ席h
-{
-    public enum a族泽gWtv的顾V
-    {
-    }
-}

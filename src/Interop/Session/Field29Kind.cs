@@ -1,0 +1,4 @@
+namespace Interop.Session {
+    public enum Field29Kind {
+    }
+}

@@ -1,6 +1,0 @@
-namespace Jva成OFQ商dd希n她
-{
-    public enum Apj司gLNvh
-    {
-    }
-}

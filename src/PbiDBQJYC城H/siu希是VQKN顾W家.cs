@@ -1,6 +1,0 @@
-namespace PbiDBQJYC城H
-{
-    public enum siu希是VQKN顾W家
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace 太ua顾J族HZUAL
-{
-    public enum D的NNX执首TQ
-    {
-    }
-}
