@@ -56,7 +56,7 @@ namespace GarreRa.WaveEditor
         private FMOD.Channel channel = null;
         private LablePoint lableEnd = null;
         private LablePoint lableCurrentPronunciation = null;
-        private LablePoint labelTemp = null;
+        private LablePoint lableCursor = null;
 
         private System.Windows.Forms.HScrollBar secondBar;
         private System.Windows.Forms.Timer timerPositionUpdate;
@@ -211,7 +211,7 @@ namespace GarreRa.WaveEditor
             #endregion
             #endregion
             #region 音素标签的绘制
-            foreach (LablePoint lp in new LablePoint[] { lableEnd, lableCurrentPronunciation, labelTemp })
+            foreach (LablePoint lp in new LablePoint[] { lableEnd, lableCurrentPronunciation, lableCursor })
             if(lp!=null)
             {
                 var currentbrush=(lp==lableCurrentPronunciation)?Brushes.BlueViolet:Brushes.Yellow;
@@ -279,12 +279,12 @@ namespace GarreRa.WaveEditor
             }
         }
 
-        private void group_MouseEvent(object sender, ScrollEventArgs e)
+        private void secondBar_Scroll(object sender, ScrollEventArgs e)
         {
 
         }
 
-        private void picWave_Scroll(object sender, EventArgs e)
+        private void secondBar_ValueChanged(object sender, EventArgs e)
         {
             if (!followingCursor) picWave.Refresh();
         }
@@ -384,8 +384,8 @@ namespace GarreRa.WaveEditor
             this.secondBar.Name = "SecondBar";
             this.secondBar.Size = new System.Drawing.Size(450, 20);
             this.secondBar.TabIndex = 9;
-            this.secondBar.ValueChanged += new System.EventHandler(this.picWave_Scroll);
-            this.secondBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.group_MouseEvent);
+            this.secondBar.ValueChanged += new System.EventHandler(this.secondBar_ValueChanged);
+            this.secondBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.secondBar_Scroll);
             // 
             // timerPositionUpdate
             // 
@@ -773,7 +773,7 @@ namespace GarreRa.WaveEditor
         {
             lableEnd = end;
             lableCurrentPronunciation = current;
-            labelTemp = cursor;
+            lableCursor = cursor;
             picWave.Refresh();
         }
         /// <summary>
