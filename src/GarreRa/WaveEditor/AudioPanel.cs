@@ -136,7 +136,7 @@ namespace GarreRa.WaveEditor
                         break;
                     // Positive samples are drawn below the centre line because screen y grows
                     // downward.
-                    g.DrawLine(penWhiteGreen, x, yResolution + Convert.ToSingle(yVolumeMax[offset2] / volumeScale), x, yResolution + Convert.ToSingle(yVolumeMin[offset2] / volumeScale));
+                    g.DrawLine(penWhiteGreen, x, yResolution + yVolumeMax[offset2] / volumeScale, x, yResolution + yVolumeMin[offset2] / volumeScale);
                 }
                 g.DrawLine(penWhite, 0, yResolution, picWave.Width, yResolution);
                 g.Dispose();
@@ -194,15 +194,12 @@ namespace GarreRa.WaveEditor
                 }
             }
             #region 拖动滚动条时显示起止时间
-            uint msToStr = Convert.ToUInt32(secondOffset);
-            g.DrawString(MsToStr(msToStr), smallFont, Brushes.White, 0, picWave.Height - 25);
+            g.DrawString(MsToStr(Convert.ToUInt32(secondOffset)), smallFont, Brushes.White, 0, picWave.Height - 25);
 
-            msToStr = currentClickPositionMS;
             float clickX = (currentClickPositionMS - secondOffset) * xZoom * SlicePerSecond/1000;
-            g.DrawString(MsToStr(msToStr), smallFont, Brushes.White, clickX, picWave.Height - 50);
+            g.DrawString(MsToStr(currentClickPositionMS), smallFont, Brushes.White, clickX, picWave.Height - 50);
 
-            msToStr = Convert.ToUInt32(lastSecondMS);
-            g.DrawString(MsToStr(msToStr), smallFont, Brushes.White, picWave.Width - 100, picWave.Height - 25);
+            g.DrawString(MsToStr(Convert.ToUInt32(lastSecondMS)), smallFont, Brushes.White, picWave.Width - 100, picWave.Height - 25);
 
             g.DrawString(MsToStr(currentPlaybackPositionMS), smallFont, Brushes.White, 100, picWave.Height - 25);
 
@@ -621,8 +618,8 @@ namespace GarreRa.WaveEditor
                 #region 获得波形内存并把数据储存到m_peakVolumes中
                 uint lenbyte = 0;
                 uint lenpcm = 0;
-                RESULT result2 = sound.getLength(ref lenbyte, TIMEUNIT.PCMBYTES);
-                result2 = sound.getLength(ref lenpcm, TIMEUNIT.MS);
+                sound.getLength(ref lenbyte, TIMEUNIT.PCMBYTES);
+                sound.getLength(ref lenpcm, TIMEUNIT.MS);
                 // These values are close to uint max, which is how an unknown length is reported.
                 // The load returns with the sound open and no peaks.
                 if (lenbyte>4294967290 || lenpcm > 4294967290)
@@ -650,12 +647,12 @@ namespace GarreRa.WaveEditor
                 IntPtr ptr = Marshal.AllocHGlobal((int)readbyte);
                 do
                 {
-                    result2 = sound.readData(ptr, readbyte, ref lenbyte);
+                    sound.readData(ptr, readbyte, ref lenbyte);
                     System.Runtime.InteropServices.Marshal.Copy(ptr, buffer, 0, (int)readbyte / 2);
                     // Min and max start at zero, so a slice with all-positive samples still
                     // reports a minimum of zero and the trace always touches the centre line.
-                    min = (short)0;
-                    max = (short)0;
+                    min = 0;
+                    max = 0;
                     for (loop = 0; loop < lenbyte / 2; loop++)
                     {
                         if (buffer[loop] > max)
