@@ -92,6 +92,11 @@ namespace GarreRa.WaveEditor
 
         private uint SlicePerSecond { get { return 1000 / MS_PER_SLICE; } }
         private uint AudioLengthMS { get { return MS_PER_SLICE * SliceCount; } }
+        // Divides peak volume by half the usable height so the largest peak fills the space.
+        // Example: a peak of 32000 with a 257 px picture gives 32000 * 2 / 127 / 1 = 503.9. A
+        // picture 130 px high or less counts as 1 px of usable height, and a silent file as a
+        // peak of 1.
+        private float FittingVolumeScale { get { return Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom; } }
         #region UI控件事件处理
 
         private void picWave_Paint(object sender, PaintEventArgs e)
@@ -288,16 +293,15 @@ namespace GarreRa.WaveEditor
 
         private void picWave_Resize(object sender, EventArgs e)
         {
-            // Same formula as trackBarYZoom_ValueChanged and LoadWave; keep all three in step.
             if (yZoom > 0)
-                volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
+                volumeScale = FittingVolumeScale;
         }
         private void trackBarYZoom_ValueChanged(object sender, EventArgs e)
         {
             // The cube of the value gives a fine curve. Values 5 to 15 map to 0.125 to 3.375, and
             // 10 gives 1.
             yZoom = trackBarYZoom.Value * trackBarYZoom.Value * trackBarYZoom.Value / 1000f;
-            volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
+            volumeScale = FittingVolumeScale;
             lblWaveXYZoom.Text = string.Format("X: {0:0.00}{1}Y: {2:0.00}", xZoom, Environment.NewLine, yZoom);
             picWave.Refresh();
         }
@@ -707,11 +711,7 @@ namespace GarreRa.WaveEditor
                 fs = null;
                 #endregion
             }
-            // Divides peak volume by half the usable height so the largest peak fills the space.
-            // Example: a peak of 32000 with a 257 px picture gives 32000 * 2 / 127 / 1 = 503.9. A
-            // picture 130 px high or less counts as 1 px of usable height, and a silent file as a
-            // peak of 1.
-            volumeScale = Math.Max(maxVolume, 1) * 2f / Math.Max(picWave.Height - 130, 1) / yZoom;
+            volumeScale = FittingVolumeScale;
 
             updateSecondBar();
 
